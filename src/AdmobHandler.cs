@@ -44,6 +44,7 @@ public class AdmobHandler : MonoBehaviour
             elapsedTime = 0;
             if (!bannerLoaded)
             {
+                RequestBanner();
             }
         }
         else
@@ -102,6 +103,7 @@ public class AdmobHandler : MonoBehaviour
         // request.
         rewardBasedVideo = RewardBasedVideoAd.Instance;
 
+        rewardBasedVideo.OnAdRewarded -= HandleOnAdRewarded;
         rewardBasedVideo.OnAdRewarded += HandleOnAdRewarded;
         AdRequest request = new AdRequest.Builder().Build();
         // For rewarded video, the ad unit ID is passed with the request rather than to a
@@ -125,7 +127,7 @@ public class AdmobHandler : MonoBehaviour
 
     public void HandleAdLoaded(object sender, System.EventArgs args)
     {
-
+        bannerLoaded = true;
         bannerView.Show();
         MonoBehaviour.print("HandleAdLoaded event received.");
     }
