@@ -16,9 +16,9 @@ public class Menu2 : MonoBehaviour
     }
     void Achievements()
     {
-        // Missing keys read as 0, so nothing reports on a fresh save. Equality means only levels
-        // exactly 9, 19, 29, 39 or 49 report here.
-        if (PlayerPrefs.GetInt("LevelNum") == 9)
+        // Missing keys read as 0, so nothing reports on a fresh save. Each level milestone (9, 19,
+        // 29, 39, 49) reports once the saved level has reached it, so none is missed.
+        if (PlayerPrefs.GetInt("LevelNum") >= 9)
         {
             // A progress of 100 unlocks the achievement. The result is ignored, so a failed report
             // waits for the next Start.
@@ -34,7 +34,7 @@ public class Menu2 : MonoBehaviour
             {
             });
         }
-        if (PlayerPrefs.GetInt("LevelNum") == 19)
+        if (PlayerPrefs.GetInt("LevelNum") >= 19)
         {
             Social.ReportProgress(GPGSIds.achievement_unlock_level_19, 100, (bool success) =>
             {
@@ -46,7 +46,7 @@ public class Menu2 : MonoBehaviour
             {
             });
         }
-        if (PlayerPrefs.GetInt("LevelNum") == 29)
+        if (PlayerPrefs.GetInt("LevelNum") >= 29)
         {
             Social.ReportProgress(GPGSIds.achievement_unlock_level_29, 100, (bool success) =>
             {
@@ -58,7 +58,7 @@ public class Menu2 : MonoBehaviour
             {
             });
         }
-        if (PlayerPrefs.GetInt("LevelNum") == 39)
+        if (PlayerPrefs.GetInt("LevelNum") >= 39)
         {
             Social.ReportProgress(GPGSIds.achievement_unlock_level_39, 100, (bool success) =>
             {
@@ -70,7 +70,7 @@ public class Menu2 : MonoBehaviour
             {
             });
         }
-        if (PlayerPrefs.GetInt("LevelNum") == 49)
+        if (PlayerPrefs.GetInt("LevelNum") >= 49)
         {
             Social.ReportProgress(GPGSIds.achievement_unlock_level_49, 100, (bool success) =>
             {

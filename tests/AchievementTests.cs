@@ -4,7 +4,7 @@ using Xunit;
 public class AchievementTests
 {
     [Fact]
-    public void StartReportsTheSavedLevelAndCar()
+    public void StartReportsTheLevelsReachedAndTheSavedCar()
     {
         var output = Scene.Reset();
         PlayerPrefs.SetInt("LevelNum", 19);
@@ -13,16 +13,17 @@ public class AchievementTests
 
         Assert.Equal(new[]
         {
+            "Achievement " + GPGSIds.achievement_unlock_level_9 + " progress 100",
             "Achievement " + GPGSIds.achievement_unlock_level_19 + " progress 100",
             "Achievement " + GPGSIds.achievement_purchase_car_3 + " progress 100",
         }, output.ToString().TrimEnd().Split('\n'));
     }
 
     [Fact]
-    public void StartReportsNoLevelBetweenMilestones()
+    public void StartReportsNoLevelBeforeTheFirstMilestone()
     {
         var output = Scene.Reset();
-        PlayerPrefs.SetInt("LevelNum", 20);
+        PlayerPrefs.SetInt("LevelNum", 8);
         new GameObject("Menu").AddComponent<Menu2>().gameObject.SendMessage("Start");
 
         Assert.Equal("", output.ToString());
