@@ -97,7 +97,7 @@ public class AdmobHandler : MonoBehaviour
 
     public void RequestRewardBasedVideo()
     {
-        string appId = "YOUR_REWARDED_AD_UNIT_ID";
+        string adUnitId = "YOUR_REWARDED_AD_UNIT_ID";
        
         // The SDK hands back one shared rewarded-video instance rather than a new object per
         // request.
@@ -108,7 +108,7 @@ public class AdmobHandler : MonoBehaviour
         AdRequest request = new AdRequest.Builder().Build();
         // For rewarded video, the ad unit ID is passed with the request rather than to a
         // constructor.
-        rewardBasedVideo.LoadAd(request, appId);
+        rewardBasedVideo.LoadAd(request, adUnitId);
     }
 
     public void ShowRewardBaseVideo()
