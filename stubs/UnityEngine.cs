@@ -31,7 +31,7 @@ namespace UnityEngine
         // Unity's bool test: false for null and for a destroyed object.
         public static implicit operator bool(Object obj)
         {
-            return (object)obj != null && !obj.destroyed;
+            return obj != null && !obj.destroyed;
         }
 
         public static void Destroy(Object obj)
